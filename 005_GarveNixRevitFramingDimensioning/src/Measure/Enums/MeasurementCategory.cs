@@ -1,0 +1,7 @@
+namespace GarveNix.Revit.FramingDimensioning.BusinessLogic.Measure.Enums;
+
+public enum MeasurementCategory
+{
+    Horizontal,
+    Sloped
+}

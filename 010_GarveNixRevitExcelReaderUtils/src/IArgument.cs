@@ -1,0 +1,6 @@
+namespace GarveNix.Revit.ExcelReader.Utils;
+
+internal interface IArgument<T>
+{
+    T Value { get; }
+}

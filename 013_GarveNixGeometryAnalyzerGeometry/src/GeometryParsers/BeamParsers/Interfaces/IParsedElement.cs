@@ -1,0 +1,5 @@
+namespace GarveNix.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
+
+public interface IParsedElement
+{
+}

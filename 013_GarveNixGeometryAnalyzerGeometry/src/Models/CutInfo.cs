@@ -1,0 +1,5 @@
+namespace GarveNix.GeometryAnalyzer.Models;
+
+public class CutInfo
+{
+}

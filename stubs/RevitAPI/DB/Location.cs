@@ -1,0 +1,6 @@
+// Stand-in for Revit's Location (Autodesk.Revit.DB).
+namespace Autodesk.Revit.DB;
+
+public abstract class Location
+{
+}

@@ -1,0 +1,7 @@
+// Stand-in for Revit's ExternalCommandData (Autodesk.Revit.UI).
+namespace Autodesk.Revit.UI;
+
+public class ExternalCommandData
+{
+    public UIApplication Application { get; set; }
+}

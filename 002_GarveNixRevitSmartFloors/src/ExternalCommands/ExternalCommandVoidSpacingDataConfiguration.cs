@@ -10,8 +10,14 @@ using GarveNix.Revit.SmartFloors.Forms;
 
 namespace GarveNix.Revit.SmartFloors.ExternalCommands
 {
-    public class ExternalCommandVoidSpacingDataConfiguration
+    [Transaction(TransactionMode.Manual)]
+    public class ExternalCommandVoidSpacingDataConfiguration : IExternalCommand
     {
+        public Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
+        {
+            return ConfigureVoidSpacingData(commandData.Application, ref message, elements);
+        }
+
         #region --------------------------------Module Ribbon Button No.3: Configure Void Spacing Data
         /// <summary>
         /// Returns Succeeded only when the dialog closes with OK; cancel or any other result gives

@@ -5,14 +5,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Ac.Mui;
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
 using GarveNix.ElementUtils;
 using GarveNix.Geometry;
 using GarveNix.Revit.Extentions.Utilities;
 using GarveNix.Revit.SmartFloors.Common;
 using GarveNix.Utilities.Extensions;
-using AcInitUtilities = GarveNix.Revit.Extentions.Utilities.AcInitUtilities;
 
 #endregion
 
@@ -382,8 +380,8 @@ public class LayoutDirectionCalculator
         XYZ LayoutDir = (CurveUtils.GetEndPoint(newsecmovline, 1) - CurveUtils.GetEndPoint(newsecmovline, 0)).Normalize();
         XYZ LFieldDir = (CurveUtils.GetEndPoint(newmovlineBE_EE, 1) - CurveUtils.GetEndPoint(newmovlineBE_EE, 0)).Normalize();
         // AngleTo returns radians in the range 0 to π, so both angles fall between 0 and 180
-        // degrees. For a rectangular contour, LeftAngle is 90 and RightAngle is 0, because
-        // LayoutDir and LFieldDir then point the same way.
+        // degrees. For a rectangular contour both are 90, because LFieldDir is then square to
+        // BaseDir and to LayoutDir.
         double LeftAngle = BaseDir.AngleTo(LFieldDir) * (180 / Math.PI);
         double RightAngle = LayoutDir.AngleTo(LFieldDir) * (180 / Math.PI);
 

@@ -9,9 +9,7 @@ using GarveNix.Geometry;
 using GarveNix.Utilities.Extensions;
 using Autodesk.Revit.ApplicationServices;
 using Autodesk.Revit.DB; // Element, Line, XYZ,...
-using Autodesk.Revit.DB.Structure;
 using Autodesk.Revit.UI;
-using Autodesk.Revit.UI.Selection;
 using GarveNix.Revit.Extentions.Utilities;
 using GarveNix.Revit.SmartFloors.Common;
 
@@ -484,9 +482,9 @@ namespace GarveNix.Revit.SmartFloors.Functions {
                 _lastPoint = QQ;
                 var opositePoint = p11;
 
-                // The nearer projection is the limit when the layout end support is slanted, so
-                // every panel still fits. For example, with projections at 6.2 and 6.5 the layout
-                // uses 6.2. _lastPoint and stPoint swap with it.
+                // The farther projection is the limit when the layout end support is slanted, so
+                // the layout reaches its far corner. For example, with projections at 6.2 and 6.5
+                // the layout uses 6.5. _lastPoint and stPoint swap with it.
                 if (middleOfLayMid.DistanceTo(p11) < middleOfLayMid.DistanceTo(p22)) {
                     opositePoint = p22;
                     _lastPoint = SS;

@@ -197,10 +197,8 @@ namespace GarveNix.Revit.RAS.Menu
                      typeof(commandModifyElementsAreas).FullName,
                      Localization.GetString("commandModifyElementsAreas"),
                      menuBuilderDLLPath,
-                     typeof(commandModifyElementsRoom).FullName
+                     typeof(commandModifyElementsAreas).FullName
                      );
-                // The first argument and the last type name are not the same here. Keep both in
-                // view when renaming either command.
                 containerGroup3.MenuItems.Add(commandGeneric);
 
 

@@ -1,0 +1,6 @@
+namespace GarveNix.Revit.RAS.Classes.Area
+{
+    public class RuleParameterSet
+    {
+    }
+}

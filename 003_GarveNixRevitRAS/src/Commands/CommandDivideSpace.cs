@@ -1,0 +1,7 @@
+namespace GarveNix.Revit.RAS.Commands
+{
+    // The dockable menu names this command; its behaviour is not part of these sources.
+    public class CommandDivideSpace
+    {
+    }
+}

@@ -12,9 +12,9 @@ public class MultiSelectItemsWithColumnCaptions<T> : BindableBase
     public string SelectColumnCaption { get; set; }
     public string SelectWebColumnCaption { get; set; }
     public string DisplayColumnCaption { get; set; }
-    private List<MultiSelectItemModel<T>> _items = new List<MultiSelectItemModel<T>>();
+    private List<SelectItemModel<T>> _items = new List<SelectItemModel<T>>();
 
-    public List<MultiSelectItemModel<T>> Items
+    public List<SelectItemModel<T>> Items
     {
         get => _items;
         set

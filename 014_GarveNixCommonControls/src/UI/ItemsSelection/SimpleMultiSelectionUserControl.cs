@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using GarveNix.CommonControls.ViewModels.ItemsSelection;
 
 namespace GarveNix.CommonControls.UI.ItemsSelection;
 

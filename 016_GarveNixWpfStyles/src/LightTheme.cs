@@ -1,0 +1,9 @@
+namespace GarveNix.Wpf.Styles
+{
+    /// <summary>
+    /// The light theme's resources.
+    /// </summary>
+    internal class LightTheme : IThemeResources
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace GarveNix.Wpf.Styles
+{
+    internal enum ThemeType
+    {
+        Light,
+        Dark
+    }
+}

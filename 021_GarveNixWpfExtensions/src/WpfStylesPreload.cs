@@ -1,0 +1,8 @@
+namespace GarveNix.Wpf.Extensions;
+
+/// <summary>
+/// Constructed by the preloader so that this library is loaded before the screens open.
+/// </summary>
+public class WpfStylesPreload
+{
+}

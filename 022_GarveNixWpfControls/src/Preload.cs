@@ -1,0 +1,8 @@
+namespace GarveNix.Wpf.Controls;
+
+/// <summary>
+/// Constructed by the preloader so that this library is loaded before the screens open.
+/// </summary>
+public class Preload
+{
+}

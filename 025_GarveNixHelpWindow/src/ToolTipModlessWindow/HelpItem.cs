@@ -1,0 +1,8 @@
+namespace GarveNix.HelpWindow.ToolTipModlessWindow;
+
+/// <summary>
+/// One entry of a help window.
+/// </summary>
+public class HelpItem
+{
+}

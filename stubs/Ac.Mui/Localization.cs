@@ -1,5 +1,6 @@
 // Stand-in for the Ac.Mui localization library: texts come from each assembly's own string resources
 // for the current Language, else from the given default.
+using System.Collections.Concurrent;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -12,6 +13,8 @@ namespace Ac.Mui;
 
 public static class Localization
 {
+    private static readonly ConcurrentDictionary<Assembly, ResourceManager[]> Managers = new();
+
     private static readonly Regex MultilanguageCode = new(@"^\{ML:(?<code>[^|}]+)(\|(?<text>[^}]*))?\}$");
 
     /// <summary>The language code, such as "en", whose texts are read.</summary>
@@ -56,9 +59,11 @@ public static class Localization
     private static string Find(Assembly assembly, string key)
     {
         var culture = new CultureInfo(Language);
-        return assembly.GetManifestResourceNames()
-            .Where(name => name.EndsWith(".resources"))
-            .Select(name => new ResourceManager(name.Substring(0, name.Length - ".resources".Length), assembly).GetString(key, culture))
+        return Managers.GetOrAdd(assembly, _ => assembly.GetManifestResourceNames()
+                .Where(name => name.EndsWith(".resources"))
+                .Select(name => new ResourceManager(name.Substring(0, name.Length - ".resources".Length), assembly))
+                .ToArray())
+            .Select(manager => manager.GetString(key, culture))
             .FirstOrDefault(text => text != null);
     }
 }

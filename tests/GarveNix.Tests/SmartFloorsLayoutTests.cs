@@ -116,7 +116,7 @@ public class SmartFloorsLayoutTests
     }
 
     [Fact]
-    public void SlantedLayoutEndRunsToItsFartherCorner()
+    public void SlantedLayoutEndStopsAtItsNearerCorner()
     {
         var supports = Rectangle();
         supports.layoutEndSupport = NewWall(10, 0, 12, 6);
@@ -126,8 +126,25 @@ public class SmartFloorsLayoutTests
 
         Assert.True(calculations.GetParallel);
         Assert.False(calculations.GetTopShorter);
-        Assert.Equal(5.95, calculations.GetLastPoint.Y, 9);
+        Assert.Equal(0.05, calculations.GetLastPoint.Y, 9);
         Assert.Equal(calculations.GetLastPoint.X - 0.05, calculations.GetLength, 9);
+
+        Assert.True(calculations.CalculateDistributionForWall(_uiApp, "end", 0, Rectangle(), false, false, false));
+        Assert.True(calculations.GetTopShorter);
+    }
+
+    [Fact]
+    public void ContourWithASideNormalThroughACornerIsRefused()
+    {
+        var supports = Rectangle();
+        supports.endSupport = NewWall(5, 6, 12, 6);
+        supports.layoutBeginingSupport = NewWall(0, 0, 5, 6);
+        supports.layoutEndSupport = NewWall(10, 0, 12, 6);
+        var calculations = new LayoutDistributionCalculations();
+        var result = true;
+
+        Assert.Equal(0, Dialogs.Answer(() => result = calculations.CalculateDistributionForWall(_uiApp, "end", 0, supports, false, false, false)));
+        Assert.False(result);
     }
 
     private SmartFloor StoredFloor(InsertionSupportInformation supports) => new()

@@ -27,7 +27,7 @@ namespace GarveNix.Revit.SmartFloors.ExternalCommands
         {
             try
             {
-                LoadSettingsForm form = new LoadSettingsForm();
+                using (LoadSettingsForm form = new LoadSettingsForm())
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                     return  Result.Succeeded;

@@ -80,7 +80,7 @@ namespace GarveNix.Revit.SmartFloors.Functions {
             // All four supports are needed. Otherwise nothing is computed and the previous results
             // stay in the fields.
             if (insertionInformation.baseSupport != null && insertionInformation.endSupport != null && insertionInformation.layoutBeginingSupport != null && insertionInformation.layoutEndSupport != null) {
-                _pointListOfPanels.Clear();
+                _pointListOfPanels = new List<LayoutPoints>();
 
                 Line exteriorBeamLine = null; // extStart
                 XYZ exteriorBeamStartPoint = null; // extBStart        
@@ -120,8 +120,10 @@ namespace GarveNix.Revit.SmartFloors.Functions {
                     GetWallLinesForContour(insertionInformation.layoutBeginingSupport, appCreation, levelElevation, ref centerOfFloorLine, ref centerOfFloorStartPoint, ref centerOfFloorEndPoint, ref centerOfFloorMiddlePoint, ref centerOfFloorMoved);
                     GetWallLinesForContour(insertionInformation.layoutEndSupport, appCreation, levelElevation, ref floorsEndLine, ref floorEndLineStartPoint, ref floorEndLineEndPoint, ref floorEndLineMiddlePoint, ref floorEndLineMoved);
                 } catch {
-                    ProgressUtilities.Hide();
-                    MessageBox.Show(Ac.Mui.Localization.GetString("messageWrongContour"), CurrentPackage.Package.DisplayName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    if (!updateAll) {
+                        ProgressUtilities.Hide();
+                        MessageBox.Show(Ac.Mui.Localization.GetString("messageWrongContour"), CurrentPackage.Package.DisplayName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                     return false;
                 }
 
@@ -482,10 +484,10 @@ namespace GarveNix.Revit.SmartFloors.Functions {
                 _lastPoint = QQ;
                 var opositePoint = p11;
 
-                // The farther projection is the limit when the layout end support is slanted, so
-                // the layout reaches its far corner. For example, with projections at 6.2 and 6.5
-                // the layout uses 6.5. _lastPoint and stPoint swap with it.
-                if (middleOfLayMid.DistanceTo(p11) < middleOfLayMid.DistanceTo(p22)) {
+                // The nearer projection is the limit when the layout end support is slanted, so
+                // every panel still fits. For example, with projections at 6.2 and 6.5 the layout
+                // uses 6.2. _lastPoint and stPoint swap with it.
+                if (middleOfLayMid.DistanceTo(p11) > middleOfLayMid.DistanceTo(p22)) {
                     opositePoint = p22;
                     _lastPoint = SS;
                     stPoint = QQ;
@@ -511,6 +513,7 @@ namespace GarveNix.Revit.SmartFloors.Functions {
 
                 // Parallel layout start and end supports give panels of equal length. Otherwise
                 // topShorter records whether the base side PQ or the end side RS is shorter.
+                topShorter = true;
                 if (isitParallel.GetLength() < 0.0001) {
                     notParallel = false;
                 }
@@ -573,7 +576,7 @@ namespace GarveNix.Revit.SmartFloors.Functions {
         /// Finds the unit vector, perpendicular in plan to supportLine, that points from the line's
         /// middle into the contour. A half-line along that normal that crosses the other contour
         /// lines an odd number of times starts inside the region, so it points inward. An even or
-        /// zero count means it points outward, and the method retries with the opposite normal.
+        /// zero count means it points outward, and the method retries once with the opposite normal.
         /// </summary>
         public static XYZ? GetMoveVector(Line supportLine, List<Line> supportLines, int z, Autodesk.Revit.Creation.Application appCreation, bool reverseVector, ref XYZ directionPoint) {
             XYZ moveVector = null;
@@ -634,8 +637,9 @@ namespace GarveNix.Revit.SmartFloors.Functions {
             }
 
             // Zero or an even number of hits means the normal points away from the region, so the
-            // search repeats with reverseVector set.
-            if ((moveVector == null && resultList.Count == 0) || (resultList.Count > 0 && resultList.Count % 2 == 0)) {
+            // search repeats once with reverseVector set. When the reversed normal fails too, null
+            // is returned.
+            if (!reverseVector && ((moveVector == null && resultList.Count == 0) || (resultList.Count > 0 && resultList.Count % 2 == 0))) {
                 resultList.Clear();
                 moveVector = GetMoveVector(supportLine, supportLines, z, appCreation, true, ref directionPoint);
             }

@@ -104,12 +104,12 @@ public class LayoutDirectionCalculator
 
         // Stored ids can point at elements that have since been deleted from the model, so each
         // lookup may return null.
-        Element BASeleme = CollectorUtils.GetElement(doc, baseSupportId);
-        Element EndEleme = CollectorUtils.GetElement(doc, endSupportId);
-        Element LayBeginel = CollectorUtils.GetElement(doc, layoutBeginingId);
-        Element LayEndel = CollectorUtils.GetElement(doc, layoutEndId);
+        Element BASElement = CollectorUtils.GetElement(doc, baseSupportId);
+        Element EndElement = CollectorUtils.GetElement(doc, endSupportId);
+        Element LBElement = CollectorUtils.GetElement(doc, layoutBeginingId);
+        Element LEElement = CollectorUtils.GetElement(doc, layoutEndId);
 
-        if (BASeleme == null || EndEleme == null || LayBeginel == null || LayEndel == null)
+        if (BASElement == null || EndElement == null || LBElement == null || LEElement == null)
         {
             ProgressUtilities.Hide();
             MessageBox.Show(Localization.GetString("messageSupportsNotFound"), CurrentPackage.Package.DisplayName, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -119,34 +119,34 @@ public class LayoutDirectionCalculator
 
         //Support Lines from base, end, layout begining, Layout end
         Autodesk.Revit.DB.Line BASContLine = null; // контурная линия опоры
-        XYZ BASMinPoint = null; //  p0
-        XYZ BASMaxPoint = null; //  p2
-        XYZ BASHeightContPoint = null; // p1
-        Autodesk.Revit.DB.Line BASRectBaseLL = null;
+        XYZ BASStartPoint = null; //  p0
+        XYZ BASEndPoint = null; //  p2
+        XYZ BASMiddlePoint = null; // p1
+        Autodesk.Revit.DB.Line BASLocationLine = null;
         // The contour line is obtained at the floor's elevation, so all four lines lie in one
         // horizontal plane and can intersect pairwise.
-        LayoutDistributionCalculations.GetWallLinesForContour(BASeleme, app, smartFloorElevation, ref BASContLine, ref BASMinPoint, ref BASMaxPoint, ref BASHeightContPoint, ref BASRectBaseLL);
+        LayoutDistributionCalculations.GetWallLinesForContour(BASElement, app, smartFloorElevation, ref BASContLine, ref BASStartPoint, ref BASEndPoint, ref BASMiddlePoint, ref BASLocationLine);
 
         Autodesk.Revit.DB.Line EndContLine = null; // контурная линия опоры
-        XYZ EndMinPoint = null; //  p0
-        XYZ EndMaxPoint = null; //  p2
-        XYZ EndHeightContPoint = null; // p1
-        Autodesk.Revit.DB.Line EndRectBaseLL = null;
-        LayoutDistributionCalculations.GetWallLinesForContour(EndEleme, app, smartFloorElevation, ref EndContLine, ref EndMinPoint, ref EndMaxPoint, ref EndHeightContPoint, ref EndRectBaseLL);
+        XYZ EndStartPoint = null; //  p0
+        XYZ EndEndPoint = null; //  p2
+        XYZ EndMiddlePoint = null; // p1
+        Autodesk.Revit.DB.Line EndLocationLine = null;
+        LayoutDistributionCalculations.GetWallLinesForContour(EndElement, app, smartFloorElevation, ref EndContLine, ref EndStartPoint, ref EndEndPoint, ref EndMiddlePoint, ref EndLocationLine);
 
         Autodesk.Revit.DB.Line LBContLine = null; // контурная линия опоры
-        XYZ LBMinPoint = null; //  p0
-        XYZ LBMaxPoint = null; //  p2
-        XYZ LBHeightContPoint = null; // p1
-        Autodesk.Revit.DB.Line LBRectBaseLL = null;
-        LayoutDistributionCalculations.GetWallLinesForContour(LayBeginel, app, smartFloorElevation, ref LBContLine, ref LBMinPoint, ref LBMaxPoint, ref LBHeightContPoint, ref LBRectBaseLL);
+        XYZ LBStartPoint = null; //  p0
+        XYZ LBEndPoint = null; //  p2
+        XYZ LBMiddlePoint = null; // p1
+        Autodesk.Revit.DB.Line LBLocationLine = null;
+        LayoutDistributionCalculations.GetWallLinesForContour(LBElement, app, smartFloorElevation, ref LBContLine, ref LBStartPoint, ref LBEndPoint, ref LBMiddlePoint, ref LBLocationLine);
 
         Autodesk.Revit.DB.Line LEContLine = null; // контурная линия опоры
-        XYZ LEMinPoint = null; //  p0
-        XYZ LEMaxPoint = null; //  p2
-        XYZ LEHeightContPoint = null; // p1
-        Autodesk.Revit.DB.Line LERectBaseLL = null;
-        LayoutDistributionCalculations.GetWallLinesForContour(LayEndel, app, smartFloorElevation, ref LEContLine, ref LEMinPoint, ref LEMaxPoint, ref LEHeightContPoint, ref LERectBaseLL);
+        XYZ LEStartPoint = null; //  p0
+        XYZ LEEndPoint = null; //  p2
+        XYZ LEMiddlePoint = null; // p1
+        Autodesk.Revit.DB.Line LELocationLine = null;
+        LayoutDistributionCalculations.GetWallLinesForContour(LEElement, app, smartFloorElevation, ref LEContLine, ref LEStartPoint, ref LEEndPoint, ref LEMiddlePoint, ref LELocationLine);
 
         // Создаем неограниченные линии (бесконечные прямые) для опор
         Autodesk.Revit.DB.Line baseUnLine = LineUtils.MakeLineUnbound(BASContLine);
@@ -221,9 +221,9 @@ public class LayoutDirectionCalculator
         }
 
         // Новая линия, проходящая через точки AngleBB AngleBE
-        Autodesk.Revit.DB.Line newLine_bases = LineUtils.NewLineBound(AngleBB, AngleBE);
+        Autodesk.Revit.DB.Line newLine_BB_BE = LineUtils.NewLineBound(AngleBB, AngleBE);
         // Новая линия, проходящая через точки AngleEB AngleEE
-        Autodesk.Revit.DB.Line newLine_base_end = LineUtils.NewLineBound(AngleEB, AngleEE);
+        Autodesk.Revit.DB.Line newLine_EB_EE = LineUtils.NewLineBound(AngleEB, AngleEE);
         // Новая линия, проходящая через точки AngleBB AngleEB
         Autodesk.Revit.DB.Line newLine_BB_EB = LineUtils.NewLineBound(AngleBB, AngleEB);
         // Новая линия, проходящая через точки AngleBE AngleEE
@@ -231,22 +231,22 @@ public class LayoutDirectionCalculator
 
         // Unbound copies of the sides are used so that the containment test below does not depend
         // on where each support line ends.
-        Autodesk.Revit.DB.Line newLine_bases_unb = LineUtils.MakeLineUnbound(newLine_bases);
-        Autodesk.Revit.DB.Line newLine_base_end_unb = LineUtils.MakeLineUnbound(newLine_base_end);
+        Autodesk.Revit.DB.Line newLine_BB_BE_unb = LineUtils.MakeLineUnbound(newLine_BB_BE);
+        Autodesk.Revit.DB.Line newLine_EB_EE_unb = LineUtils.MakeLineUnbound(newLine_EB_EE);
         Autodesk.Revit.DB.Line newLine_BB_EB_unb = LineUtils.MakeLineUnbound(newLine_BB_EB);
         Autodesk.Revit.DB.Line newLine_BE_EE_unb = LineUtils.MakeLineUnbound(newLine_BE_EE);
 
         // Each rebuilt side, extended to infinity, must contain the support's own contour line
         // (Equal or Superset). This confirms that the support still lies on that side of the
         // quadrilateral. Otherwise the supports do not form the contour the corners imply.
-        comparisonResult = IntersectionUtils.GetIntersections(newLine_bases_unb, BASContLine, ref intersections);
+        comparisonResult = IntersectionUtils.GetIntersections(newLine_BB_BE_unb, BASContLine, ref intersections);
         if (comparisonResult != SetComparisonResult.Equal && comparisonResult != SetComparisonResult.Superset)
         {
             ProgressUtilities.Hide();
             MessageBox.Show(Localization.GetString("messageWrongContour"), CurrentPackage.Package.DisplayName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return null;
         }
-        comparisonResult = IntersectionUtils.GetIntersections(newLine_base_end_unb, EndContLine, ref intersections);
+        comparisonResult = IntersectionUtils.GetIntersections(newLine_EB_EE_unb, EndContLine, ref intersections);
         if (comparisonResult != SetComparisonResult.Equal && comparisonResult != SetComparisonResult.Superset)
         {
             ProgressUtilities.Hide();
@@ -271,20 +271,20 @@ public class LayoutDirectionCalculator
         // The list order must match the indices 0 to 3 passed to GetMoveVector below: base, end,
         // layout beginning, layout end.
         List<Autodesk.Revit.DB.Line> AllLines = new List<Autodesk.Revit.DB.Line>();
-        AllLines.Add(newLine_bases);
-        AllLines.Add(newLine_base_end);
+        AllLines.Add(newLine_BB_BE);
+        AllLines.Add(newLine_EB_EE);
         AllLines.Add(newLine_BB_EB);
         AllLines.Add(newLine_BE_EE);
 
-        XYZ BaseFirstPoint = null;
-        XYZ BaseSecondPoint = null;
-        XYZ EndFirstPoint = null;
-        XYZ EndSecondPoint = null;
+        XYZ BaseDirectionPoint = null;
+        XYZ EndDirectionPoint = null;
+        XYZ LBeginDirectionPoint = null;
+        XYZ LEndDirectionPoint = null;
 
-        XYZ BaseDirection = LayoutDistributionCalculations.GetMoveVector(newLine_bases, AllLines, 0, app, false, ref BaseFirstPoint);
-        XYZ EndDirection = LayoutDistributionCalculations.GetMoveVector(newLine_base_end, AllLines, 1, app, false, ref BaseSecondPoint);
-        XYZ LBeginDirection = LayoutDistributionCalculations.GetMoveVector(newLine_BB_EB, AllLines, 2, app, false, ref EndFirstPoint);
-        XYZ LEndDirection = LayoutDistributionCalculations.GetMoveVector(newLine_BE_EE, AllLines, 3, app, false, ref EndSecondPoint);
+        XYZ BaseDirection = LayoutDistributionCalculations.GetMoveVector(newLine_BB_BE, AllLines, 0, app, false, ref BaseDirectionPoint);
+        XYZ EndDirection = LayoutDistributionCalculations.GetMoveVector(newLine_EB_EE, AllLines, 1, app, false, ref EndDirectionPoint);
+        XYZ LBeginDirection = LayoutDistributionCalculations.GetMoveVector(newLine_BB_EB, AllLines, 2, app, false, ref LBeginDirectionPoint);
+        XYZ LEndDirection = LayoutDistributionCalculations.GetMoveVector(newLine_BE_EE, AllLines, 3, app, false, ref LEndDirectionPoint);
 
         // When a move direction cannot be found, this method returns null without hiding the
         // progress bar or showing a message.
@@ -303,7 +303,7 @@ public class LayoutDirectionCalculator
         }
         // Each support line is moved in the direction that GetMoveVector found for its matching
         // side.
-        LayoutDistributionCalculations.GetMovedLineForSupportElement(BaseDirection, BASeleme, offsetBase, app, BASContLine, ref App, ref movedBaseLine);
+        LayoutDistributionCalculations.GetMovedLineForSupportElement(BaseDirection, BASElement, offsetBase, app, BASContLine, ref App, ref movedBaseLine);
 
         //Move end support line
         Autodesk.Revit.DB.Line movedEndLine = null;
@@ -313,7 +313,7 @@ public class LayoutDirectionCalculator
         {
             offsetEnd = _smartFloor.endSupport.endSupportOffset;
         }
-        LayoutDistributionCalculations.GetMovedLineForSupportElement(EndDirection, EndEleme, offsetEnd, app, EndContLine, ref App, ref movedEndLine);
+        LayoutDistributionCalculations.GetMovedLineForSupportElement(EndDirection, EndElement, offsetEnd, app, EndContLine, ref App, ref movedEndLine);
 
         //Move layout begining line
         Autodesk.Revit.DB.Line movedLBeginLine = null;
@@ -323,7 +323,7 @@ public class LayoutDirectionCalculator
         {
             offsetBegining = _smartFloor.layoutBeginingSupport.layoutBeginingOffset;
         }
-        LayoutDistributionCalculations.GetMovedLineForSupportElement(LBeginDirection, LayBeginel, offsetBegining, app, LBContLine, ref App, ref movedLBeginLine);
+        LayoutDistributionCalculations.GetMovedLineForSupportElement(LBeginDirection, LBElement, offsetBegining, app, LBContLine, ref App, ref movedLBeginLine);
 
         //Move layout end line
         Autodesk.Revit.DB.Line movedLEndLine = null;
@@ -333,7 +333,7 @@ public class LayoutDirectionCalculator
         {
             offsetEndLayout = _smartFloor.layoutEndSupport.layoutEndOffset;
         }
-        LayoutDistributionCalculations.GetMovedLineForSupportElement(LEndDirection, LayEndel, offsetEndLayout, app, LEContLine, ref App, ref movedLEndLine);
+        LayoutDistributionCalculations.GetMovedLineForSupportElement(LEndDirection, LEElement, offsetEndLayout, app, LEContLine, ref App, ref movedLEndLine);
 
         // A moved line can come back null. That case is reported with the generic error message
         // rather than a contour message.
@@ -369,26 +369,26 @@ public class LayoutDirectionCalculator
         // Новая линия, проходящая через точки AngleBE AngleEE
         Autodesk.Revit.DB.Line newmovlineBE_EE = LineUtils.NewLineBound(AngleBE, AngleEE);
         // Новая линия, проходящая через точки AngleEB AngleEE
-        Autodesk.Revit.DB.Line newsecmovline = LineUtils.NewLineBound(AngleEB, AngleEE);
+        Autodesk.Revit.DB.Line newmovlineEB_EE = LineUtils.NewLineBound(AngleEB, AngleEE);
         // Новая линия, проходящая через точки AngleBB AngleBE
-        Autodesk.Revit.DB.Line newfirstmovline = LineUtils.NewLineBound(AngleBB, AngleBE);
+        Autodesk.Revit.DB.Line newmovlineBB_BE = LineUtils.NewLineBound(AngleBB, AngleBE);
 
-        // BaseDir runs from AngleBE to AngleBB, LayoutDir from AngleEB to AngleEE, and LFieldDir
+        // BaseDir runs from AngleBE to AngleBB, EndDir from AngleEB to AngleEE, and LFieldDir
         // from AngleBE to AngleEE. The endpoint order fixes these signs and so determines which
         // angle each corner reports.
-        XYZ BaseDir = (CurveUtils.GetEndPoint(newfirstmovline, 0) - CurveUtils.GetEndPoint(newfirstmovline, 1)).Normalize();
-        XYZ LayoutDir = (CurveUtils.GetEndPoint(newsecmovline, 1) - CurveUtils.GetEndPoint(newsecmovline, 0)).Normalize();
+        XYZ BaseDir = (CurveUtils.GetEndPoint(newmovlineBB_BE, 0) - CurveUtils.GetEndPoint(newmovlineBB_BE, 1)).Normalize();
+        XYZ EndDir = (CurveUtils.GetEndPoint(newmovlineEB_EE, 1) - CurveUtils.GetEndPoint(newmovlineEB_EE, 0)).Normalize();
         XYZ LFieldDir = (CurveUtils.GetEndPoint(newmovlineBE_EE, 1) - CurveUtils.GetEndPoint(newmovlineBE_EE, 0)).Normalize();
         // AngleTo returns radians in the range 0 to π, so both angles fall between 0 and 180
         // degrees. For a rectangular contour both are 90, because LFieldDir is then square to
-        // BaseDir and to LayoutDir.
+        // BaseDir and to EndDir.
         double LeftAngle = BaseDir.AngleTo(LFieldDir) * (180 / Math.PI);
-        double RightAngle = LayoutDir.AngleTo(LFieldDir) * (180 / Math.PI);
+        double RightAngle = EndDir.AngleTo(LFieldDir) * (180 / Math.PI);
 
         // The base and end sides run between the corners of their own support. The direction and
         // field sides join the base corners to the end corners.
-        floorInformation.bas = newfirstmovline;
-        floorInformation.end = newsecmovline;
+        floorInformation.bas = newmovlineBB_BE;
+        floorInformation.end = newmovlineEB_EE;
         floorInformation.direction = newmovlineBB_EB;
         floorInformation.field = newmovlineBE_EE;
         // The layout direction is the move vector of the layout-beginning side, not the direction

@@ -82,43 +82,43 @@ namespace GarveNix.Revit.SmartFloors.Functions {
             if (insertionInformation.baseSupport != null && insertionInformation.endSupport != null && insertionInformation.layoutBeginingSupport != null && insertionInformation.layoutEndSupport != null) {
                 _pointListOfPanels = new List<LayoutPoints>();
 
-                Line exteriorBeamLine = null; // extStart
-                XYZ exteriorBeamStartPoint = null; // extBStart        
-                XYZ exteriorBeamEndPoint = null; // extBEnd
+                Line exteriorBeamLine = null;
+                XYZ exteriorBeamStartPoint = null;
+                XYZ exteriorBeamEndPoint = null;
 
-                XYZ exteriorBeamMiddlePoint = null; // extBMiddle
+                XYZ exteriorBeamMiddlePoint = null;
 
-                Line exteriorBeamMoved = null; // movedEBS
+                Line exteriorBeamLocationLine = null;
 
-                Line interiorBeamLine = null; // intStart
-                XYZ interiorBeamStartPoint = null; // intBStart        
-                XYZ interiorBeamEndPoint = null; //intBEnd 
+                Line interiorBeamLine = null;
+                XYZ interiorBeamStartPoint = null;
+                XYZ interiorBeamEndPoint = null;
 
-                XYZ interiorBeamMiddlePoint = null; // intBMiddle
+                XYZ interiorBeamMiddlePoint = null;
 
-                Line interiorBeamMoved = null; // movedIBS
+                Line interiorBeamLocationLine = null;
 
-                Line centerOfFloorLine = null; // layStart  
-                XYZ centerOfFloorStartPoint = null; // layStartStart        
-                XYZ centerOfFloorEndPoint = null; // layStartEnd
+                Line layoutStartLine = null;
+                XYZ layoutStartStartPoint = null;
+                XYZ layoutStartEndPoint = null;
 
-                XYZ centerOfFloorMiddlePoint = null; // extLPanel
-                Line centerOfFloorMoved = null; // movedLayStart
+                XYZ layoutStartMiddlePoint = null;
+                Line layoutStartLocationLine = null;
 
-                Line floorsEndLine = null; // laylEnd
-                XYZ floorEndLineStartPoint = null; // layLEndStart        
-                XYZ floorEndLineEndPoint = null; // layLEndEnd
+                Line layoutEndLine = null;
+                XYZ layoutEndStartPoint = null;
+                XYZ layoutEndEndPoint = null;
 
-                XYZ floorEndLineMiddlePoint = null; // extREnd
-                Line floorEndLineMoved = null;
+                XYZ layoutEndMiddlePoint = null;
+                Line layoutEndLocationLine = null;
 
                 // Any failure while reading support geometry, for example a support whose location
                 // is not a line, is reported as a wrong contour instead of ending the command.
                 try {
-                    GetWallLinesForContour(insertionInformation.baseSupport, appCreation, levelElevation, ref exteriorBeamLine, ref exteriorBeamStartPoint, ref exteriorBeamEndPoint, ref exteriorBeamMiddlePoint, ref exteriorBeamMoved);
-                    GetWallLinesForContour(insertionInformation.endSupport, appCreation, levelElevation, ref interiorBeamLine, ref interiorBeamStartPoint, ref interiorBeamEndPoint, ref interiorBeamMiddlePoint, ref interiorBeamMoved);
-                    GetWallLinesForContour(insertionInformation.layoutBeginingSupport, appCreation, levelElevation, ref centerOfFloorLine, ref centerOfFloorStartPoint, ref centerOfFloorEndPoint, ref centerOfFloorMiddlePoint, ref centerOfFloorMoved);
-                    GetWallLinesForContour(insertionInformation.layoutEndSupport, appCreation, levelElevation, ref floorsEndLine, ref floorEndLineStartPoint, ref floorEndLineEndPoint, ref floorEndLineMiddlePoint, ref floorEndLineMoved);
+                    GetWallLinesForContour(insertionInformation.baseSupport, appCreation, levelElevation, ref exteriorBeamLine, ref exteriorBeamStartPoint, ref exteriorBeamEndPoint, ref exteriorBeamMiddlePoint, ref exteriorBeamLocationLine);
+                    GetWallLinesForContour(insertionInformation.endSupport, appCreation, levelElevation, ref interiorBeamLine, ref interiorBeamStartPoint, ref interiorBeamEndPoint, ref interiorBeamMiddlePoint, ref interiorBeamLocationLine);
+                    GetWallLinesForContour(insertionInformation.layoutBeginingSupport, appCreation, levelElevation, ref layoutStartLine, ref layoutStartStartPoint, ref layoutStartEndPoint, ref layoutStartMiddlePoint, ref layoutStartLocationLine);
+                    GetWallLinesForContour(insertionInformation.layoutEndSupport, appCreation, levelElevation, ref layoutEndLine, ref layoutEndStartPoint, ref layoutEndEndPoint, ref layoutEndMiddlePoint, ref layoutEndLocationLine);
                 } catch {
                     if (!updateAll) {
                         ProgressUtilities.Hide();
@@ -133,16 +133,16 @@ namespace GarveNix.Revit.SmartFloors.Functions {
                 // extensions of their lines.
                 Line exteriorBeamUnbound = exteriorBeamLine.MakeLineUnbound();
                 Line interiorBeamUnbound = interiorBeamLine.MakeLineUnbound();
-                Line centerOfFloorUnbound = centerOfFloorLine.MakeLineUnbound();
-                Line floorEndUnbound = floorsEndLine.MakeLineUnbound();
+                Line layoutStartUnbound = layoutStartLine.MakeLineUnbound();
+                Line layoutEndUnbound = layoutEndLine.MakeLineUnbound();
 
                 XYZ normalVector = XYZ.BasisZ;
 
                 // Get intersection points of tangent lines
-                var point1 = exteriorBeamUnbound.GetLinesIntersectionPoint(centerOfFloorUnbound);
-                var point2 = exteriorBeamUnbound.GetLinesIntersectionPoint(floorEndUnbound);
-                var point3 = interiorBeamUnbound.GetLinesIntersectionPoint(centerOfFloorUnbound);
-                var point4 = interiorBeamUnbound.GetLinesIntersectionPoint(floorEndUnbound);
+                var point1 = exteriorBeamUnbound.GetLinesIntersectionPoint(layoutStartUnbound);
+                var point2 = exteriorBeamUnbound.GetLinesIntersectionPoint(layoutEndUnbound);
+                var point3 = interiorBeamUnbound.GetLinesIntersectionPoint(layoutStartUnbound);
+                var point4 = interiorBeamUnbound.GetLinesIntersectionPoint(layoutEndUnbound);
 
                 // A null corner means two opposite-side supports never meet, such as a base
                 // support parallel to a layout support.
@@ -157,7 +157,7 @@ namespace GarveNix.Revit.SmartFloors.Functions {
 
                 List<XYZ> intersectionPoints = null;
 
-                var intersectionFirst = exteriorBeamUnbound.GetIntersections(centerOfFloorUnbound, ref intersectionPoints);
+                var intersectionFirst = exteriorBeamUnbound.GetIntersections(layoutStartUnbound, ref intersectionPoints);
                 // Equal means the two unbound lines coincide, so the two supports lie on one line
                 // and cannot form two sides of the contour.
                 if (intersectionFirst == SetComparisonResult.Equal) {
@@ -169,7 +169,7 @@ namespace GarveNix.Revit.SmartFloors.Functions {
                     return false;
                 }
 
-                var intersectionSecond = exteriorBeamUnbound.GetIntersections(floorEndUnbound, ref intersectionPoints);
+                var intersectionSecond = exteriorBeamUnbound.GetIntersections(layoutEndUnbound, ref intersectionPoints);
                 if (intersectionSecond == SetComparisonResult.Equal) {
                     if (!updateAll) {
                         ProgressUtilities.Hide();
@@ -179,7 +179,7 @@ namespace GarveNix.Revit.SmartFloors.Functions {
                     return false;
                 }
 
-                var intersectionThird = interiorBeamUnbound.GetIntersections(centerOfFloorUnbound, ref intersectionPoints);
+                var intersectionThird = interiorBeamUnbound.GetIntersections(layoutStartUnbound, ref intersectionPoints);
                 if (intersectionThird == SetComparisonResult.Equal) {
                     if (!updateAll) {
                         ProgressUtilities.Hide();
@@ -189,7 +189,7 @@ namespace GarveNix.Revit.SmartFloors.Functions {
                     return false;
                 }
 
-                var intersectionFourth = interiorBeamUnbound.GetIntersections(floorEndUnbound, ref intersectionPoints);
+                var intersectionFourth = interiorBeamUnbound.GetIntersections(layoutEndUnbound, ref intersectionPoints);
                 if (intersectionFourth == SetComparisonResult.Equal) {
                     if (!updateAll) {
                         ProgressUtilities.Hide();
@@ -244,7 +244,7 @@ namespace GarveNix.Revit.SmartFloors.Functions {
                     return false;
                 }
 
-                intersectionThird = movedNewLines2.GetIntersections(centerOfFloorLine, ref intersectionPoints);
+                intersectionThird = movedNewLines2.GetIntersections(layoutStartLine, ref intersectionPoints);
                 if (intersectionThird != SetComparisonResult.Equal && intersectionThird != SetComparisonResult.Superset) {
                     if (!updateAll) {
                         ProgressUtilities.Hide();
@@ -254,7 +254,7 @@ namespace GarveNix.Revit.SmartFloors.Functions {
                     return false;
                 }
 
-                intersectionFourth = movedNewLines3.GetIntersections(floorsEndLine, ref intersectionPoints);
+                intersectionFourth = movedNewLines3.GetIntersections(layoutEndLine, ref intersectionPoints);
                 if (intersectionFourth != SetComparisonResult.Equal && intersectionFourth != SetComparisonResult.Superset) {
                     if (!updateAll) {
                         ProgressUtilities.Hide();
@@ -312,8 +312,8 @@ namespace GarveNix.Revit.SmartFloors.Functions {
                     return false;
                 }
 
-                Line movedLocationLineForCenterOfFloor = null;
-                GetMovedLineForSupportElement(moveVector2, insertionInformation.layoutBeginingSupport, insertionInformation.layoutBeginingImposition, appCreation, centerOfFloorLine, ref applicationServices, ref movedLocationLineForCenterOfFloor);
+                Line movedLocationLineForLayoutStart = null;
+                GetMovedLineForSupportElement(moveVector2, insertionInformation.layoutBeginingSupport, insertionInformation.layoutBeginingImposition, appCreation, layoutStartLine, ref applicationServices, ref movedLocationLineForLayoutStart);
 
                 if(directionPoint2 == null) {
                     if (!updateAll) {
@@ -327,8 +327,8 @@ namespace GarveNix.Revit.SmartFloors.Functions {
                 // are laid out.
                 var normalVectorCent = moveVector2;
 
-                Line movedLocationLineForFloorEnd = null;
-                GetMovedLineForSupportElement(moveVector3, insertionInformation.layoutEndSupport, insertionInformation.layoutEndImposition, appCreation, floorsEndLine, ref applicationServices, ref movedLocationLineForFloorEnd);
+                Line movedLocationLineForLayoutEnd = null;
+                GetMovedLineForSupportElement(moveVector3, insertionInformation.layoutEndSupport, insertionInformation.layoutEndImposition, appCreation, layoutEndLine, ref applicationServices, ref movedLocationLineForLayoutEnd);
 
                 if(directionPoint3 == null) {
                     if (!updateAll) {
@@ -341,8 +341,8 @@ namespace GarveNix.Revit.SmartFloors.Functions {
 
                 var unboundMovedEBS = movedLocationLineForBaseSupport.MakeLineUnbound();
                 var unboundMovedIBS = movedLocationLineForEndSupport.MakeLineUnbound();
-                var unboundMovedLayStart = movedLocationLineForCenterOfFloor.MakeLineUnbound();
-                var unboundMovedLayEnd = movedLocationLineForFloorEnd.MakeLineUnbound();
+                var unboundMovedLayStart = movedLocationLineForLayoutStart.MakeLineUnbound();
+                var unboundMovedLayEnd = movedLocationLineForLayoutEnd.MakeLineUnbound();
 
                 // The corners are computed again from the offset lines. PP and QQ lie on the base
                 // support, and RR and SS lie on the end support.
@@ -467,7 +467,7 @@ namespace GarveNix.Revit.SmartFloors.Functions {
 
                 _properOrder = true;
 
-                var middleOfLayMid = LineUtils.GetLineMiddle(movedLocationLineForCenterOfFloor);
+                var middleOfLayMid = LineUtils.GetLineMiddle(movedLocationLineForLayoutStart);
                 // Only a direction is needed here. The factor 2 just gives the helper line a
                 // non-zero length.
                 var directionPointForCalculations = middleOfLayMid + normalVectorCent * 2;
@@ -506,8 +506,8 @@ namespace GarveNix.Revit.SmartFloors.Functions {
                     return false;
                 }
 
-                var mmLineDir = (CurveUtils.GetEndPoint(movedLocationLineForCenterOfFloor, 1) - CurveUtils.GetEndPoint(movedLocationLineForCenterOfFloor, 0)).Normalize(); // mLineDir
-                var mmLineDir1 = (CurveUtils.GetEndPoint(movedLocationLineForFloorEnd, 1) - CurveUtils.GetEndPoint(movedLocationLineForFloorEnd, 0)).Normalize(); // mLineDir1
+                var mmLineDir = (CurveUtils.GetEndPoint(movedLocationLineForLayoutStart, 1) - CurveUtils.GetEndPoint(movedLocationLineForLayoutStart, 0)).Normalize(); // mLineDir
+                var mmLineDir1 = (CurveUtils.GetEndPoint(movedLocationLineForLayoutEnd, 1) - CurveUtils.GetEndPoint(movedLocationLineForLayoutEnd, 0)).Normalize(); // mLineDir1
 
                 var isitParallel = mmLineDir.CrossProduct(mmLineDir1);
 
@@ -560,12 +560,12 @@ namespace GarveNix.Revit.SmartFloors.Functions {
                 _numberOfFloorsToInsert = numberOfFloorPanels;
                 _length = maxLayoutLength;
 
-                PointsCollector poitnsCollector = new PointsCollector();
+                PointsCollector pointsCollector = new PointsCollector();
                 
-                _pointListOfPanels = poitnsCollector.GetMiddleLayoutLinePoints(insertionInformation.precastFloorType, insertionInformation.castInPlaceFloorType, position, numberOfFloorPanels, midFloor, maxLayoutLength, insertionInformation.panelWidth, linePLayDist, middleOfLayMid, opositePoint, normalVectorCent);
+                _pointListOfPanels = pointsCollector.GetMiddleLayoutLinePoints(insertionInformation.precastFloorType, insertionInformation.castInPlaceFloorType, position, numberOfFloorPanels, midFloor, maxLayoutLength, insertionInformation.panelWidth, linePLayDist, middleOfLayMid, opositePoint, normalVectorCent);
 
                 // The value "walls" tags this information as coming from this calculation path.
-                _floorInformation = new FloorInsertionInformation(notParallel, topShorter, stPoint, _lastPoint, normalVector, unboundMovedIBS, unboundMovedEBS, QSLine, RSLine, PQLine, PRLine, levelElevation, maxLayoutLength, _pointListOfPanels, middleOfLayMid, opositePoint, normalVectorCent, applicationServices, "walls", exteriorBeamMoved, interiorBeamMoved, centerOfFloorMoved, floorEndLineMoved, position);
+                _floorInformation = new FloorInsertionInformation(notParallel, topShorter, stPoint, _lastPoint, normalVector, unboundMovedIBS, unboundMovedEBS, QSLine, RSLine, PQLine, PRLine, levelElevation, maxLayoutLength, _pointListOfPanels, middleOfLayMid, opositePoint, normalVectorCent, applicationServices, "walls", exteriorBeamLocationLine, interiorBeamLocationLine, layoutStartLocationLine, layoutEndLocationLine, position);
 
                 return true;
             }
@@ -734,8 +734,7 @@ namespace GarveNix.Revit.SmartFloors.Functions {
 
             var midToP2 = middlePoint + cross * 2;
 
-            var newMidDirectionPoint = midToP2;
-            var midLine = LineUtils.NewLineBound(middlePoint, newMidDirectionPoint).MakeLineUnbound();
+            var midLine = LineUtils.NewLineBound(middlePoint, midToP2).MakeLineUnbound();
 
             directionPoint = unboundLine.GetLinesIntersectionPoint(midLine);
 

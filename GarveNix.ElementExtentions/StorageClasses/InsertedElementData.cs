@@ -14,11 +14,11 @@ namespace GarveNix.ElementExtentions.StorageClasses
 
         public InsertedElementDataItem AddItem(Element RelatedElement, Element InsertedElement)
         {
-            InsertedElementDataItem E = new InsertedElementDataItem();
-            E.RelatedElement = RelatedElement;
-            E.InsertedElement = InsertedElement;
-            AddItem(E);
-            return E;
+            InsertedElementDataItem item = new InsertedElementDataItem();
+            item.RelatedElement = RelatedElement;
+            item.InsertedElement = InsertedElement;
+            AddItem(item);
+            return item;
         }
 
         public void AddItem(InsertedElementDataItem item)

@@ -216,15 +216,15 @@ namespace GarveNix.Revit.SmartFloors.Functions {
                 var lineThree = LineUtils.NewLineBound(point1, point3);
                 var lineFour = LineUtils.NewLineBound(point2, point4);
 
-                var movedNewLines = lineOne.MakeLineUnbound();
-                var movedNewLines1 = lineTwo.MakeLineUnbound();
-                var movedNewLines2 = lineThree.MakeLineUnbound();
-                var movedNewLines3 = lineFour.MakeLineUnbound();
+                var unboundLineOne = lineOne.MakeLineUnbound();
+                var unboundLineTwo = lineTwo.MakeLineUnbound();
+                var unboundLineThree = lineThree.MakeLineUnbound();
+                var unboundLineFour = lineFour.MakeLineUnbound();
 
                 // Each rebuilt side must contain its original support line, checked as Equal or
                 // Superset. This rejects supports that lie on the far side of a corner they were
                 // meant to reach.
-                intersectionFirst = movedNewLines.GetIntersections(exteriorBeamLine, ref intersectionPoints);
+                intersectionFirst = unboundLineOne.GetIntersections(exteriorBeamLine, ref intersectionPoints);
                 if (intersectionFirst != SetComparisonResult.Equal && intersectionFirst != SetComparisonResult.Superset) {
                     if (!updateAll) {
                         ProgressUtilities.Hide();
@@ -234,7 +234,7 @@ namespace GarveNix.Revit.SmartFloors.Functions {
                     return false;
                 }
 
-                intersectionSecond = movedNewLines1.GetIntersections(interiorBeamLine, ref intersectionPoints);
+                intersectionSecond = unboundLineTwo.GetIntersections(interiorBeamLine, ref intersectionPoints);
                 if (intersectionSecond != SetComparisonResult.Equal && intersectionSecond != SetComparisonResult.Superset) {
                     if (!updateAll) {
                         ProgressUtilities.Hide();
@@ -244,7 +244,7 @@ namespace GarveNix.Revit.SmartFloors.Functions {
                     return false;
                 }
 
-                intersectionThird = movedNewLines2.GetIntersections(layoutStartLine, ref intersectionPoints);
+                intersectionThird = unboundLineThree.GetIntersections(layoutStartLine, ref intersectionPoints);
                 if (intersectionThird != SetComparisonResult.Equal && intersectionThird != SetComparisonResult.Superset) {
                     if (!updateAll) {
                         ProgressUtilities.Hide();
@@ -254,7 +254,7 @@ namespace GarveNix.Revit.SmartFloors.Functions {
                     return false;
                 }
 
-                intersectionFourth = movedNewLines3.GetIntersections(layoutEndLine, ref intersectionPoints);
+                intersectionFourth = unboundLineFour.GetIntersections(layoutEndLine, ref intersectionPoints);
                 if (intersectionFourth != SetComparisonResult.Equal && intersectionFourth != SetComparisonResult.Superset) {
                     if (!updateAll) {
                         ProgressUtilities.Hide();
@@ -266,12 +266,12 @@ namespace GarveNix.Revit.SmartFloors.Functions {
 
                 // The list order 0 to 3 matches the index z passed to GetMoveVector, so each side
                 // is skipped when its own normal is tested.
-                var unboundNewLines = new List<Line>();
+                var newLines = new List<Line>();
 
-                unboundNewLines.Add(lineOne);
-                unboundNewLines.Add(lineTwo);
-                unboundNewLines.Add(lineThree);
-                unboundNewLines.Add(lineFour);
+                newLines.Add(lineOne);
+                newLines.Add(lineTwo);
+                newLines.Add(lineThree);
+                newLines.Add(lineFour);
 
                 XYZ directionPoint = null;
                 XYZ directionPoint1 = null;
@@ -279,10 +279,10 @@ namespace GarveNix.Revit.SmartFloors.Functions {
                 XYZ directionPoint3 = null;
                 // New move contour
 
-                var moveVector = GetMoveVector(lineOne, unboundNewLines, 0, appCreation, false, ref directionPoint);
-                var moveVector1 = GetMoveVector(lineTwo, unboundNewLines, 1, appCreation, false, ref directionPoint1);
-                var moveVector2 = GetMoveVector(lineThree, unboundNewLines, 2, appCreation, false, ref directionPoint2);
-                var moveVector3 = GetMoveVector(lineFour, unboundNewLines, 3, appCreation, false, ref directionPoint3);
+                var moveVector = GetMoveVector(lineOne, newLines, 0, appCreation, false, ref directionPoint);
+                var moveVector1 = GetMoveVector(lineTwo, newLines, 1, appCreation, false, ref directionPoint1);
+                var moveVector2 = GetMoveVector(lineThree, newLines, 2, appCreation, false, ref directionPoint2);
+                var moveVector3 = GetMoveVector(lineFour, newLines, 3, appCreation, false, ref directionPoint3);
 
                 if(moveVector == null || moveVector1 == null || moveVector2 == null || moveVector3 == null) { return false; }
 
